@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class adicionaDisciplina : MonoBehaviour
+{
+    public int quantidadeDisciplina;
+    public GameObject particulaAumenta, particulaReduz;
+
+    void Awake()
+    {
+        
+    }
+    void Start()
+    {
+        
+        main.pet.gameObject.GetComponent<pet>().disciplina += quantidadeDisciplina;
+
+        //se a quantidade for maior que 0 dispara a particula de aumentar
+        if(quantidadeDisciplina > 0)
+        {
+            particulaAumenta.gameObject.GetComponent<ParticleSystem>().maxParticles = 3;
+            particulaReduz.gameObject.SetActive(false);
+        }
+        //se a quantidade for menor que 0 dispara a particula de reduzir
+        if(quantidadeDisciplina < 0)
+        {
+            particulaReduz.gameObject.GetComponent<ParticleSystem>().maxParticles = 3;
+            particulaAumenta.gameObject.SetActive(false);
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

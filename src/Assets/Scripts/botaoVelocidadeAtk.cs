@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class botaoVelocidadeAtk : MonoBehaviour
+{
+    public Image barraExp;
+    public Text quantidadeStatusText;
+    public GameObject maxIcon;
+
+  
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    void FixedUpdate()
+    {
+
+        if(main.pet != null)
+           quantidadeStatusText.gameObject.GetComponent<Text>().text = main.pet.gameObject.GetComponent<pet>().velocidade.ToString();
+
+        estaNoMaximo();
+
+    }
+
+    void OnMouseDown() 
+    {
+        //se tiver qi disponivel e nao o limite do status
+        if(main.pet != null && main.pet.gameObject.GetComponent<pet>().qi >= 1 && podeUpar())
+        {
+            main.pet.gameObject.GetComponent<pet>().velocidade += 1;
+            main.pet.gameObject.GetComponent<pet>().qi -= 1;
+        }
+        else
+        {
+            Instantiate(main.mainScript.fireRateTutorial);
+        }
+    }
+
+     void estaNoMaximo()
+    {
+        if(main.pet != null && main.pet.GetComponent<pet>().velocidade > main.pet.GetComponent<pet>().level)
+        {
+            maxIcon.gameObject.SetActive(true);
+        }
+        else
+        {
+            maxIcon.gameObject.SetActive(false);
+        }
+    }
+
+    //retorna se o pet já atingiu o limite
+    bool podeUpar()
+    {
+        if(main.pet != null && main.pet.GetComponent<pet>().velocidade > main.pet.GetComponent<pet>().level)
+        {
+            return false;
+        }
+
+        return true;
+    }
+
+
+    
+}

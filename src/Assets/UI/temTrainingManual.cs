@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class temTrainingManual : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (PlayerPrefs.GetInt("trainingManual") == 1) {
+			gameObject.GetComponent<UnityEngine.UI.Text> ().text = string.Empty;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class dontDestroyOnLoad : MonoBehaviour    {
+
+	// Use this for initialization
+	void Start () {
+
+		DontDestroyOnLoad(this.gameObject);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		}
+}

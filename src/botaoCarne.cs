@@ -1,0 +1,53 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+
+public class botaoCarne : MonoBehaviour {
+
+    public Image vermelho;
+    float tempoCarne;
+    public GameObject comidaPref;
+
+    void OnEnable() {
+        vermelho.fillAmount = 1;
+        StartCoroutine("tempoCarne1");
+    }
+
+    void Update() {
+
+    }
+
+
+    void OnMouseDown() {
+        if (PlayerPrefs.GetInt("dailyFoodAtual") >= 1) {
+            Instantiate(comidaPref);
+            int a = PlayerPrefs.GetInt("dailyFoodAtual");
+            a -= 1;
+            PlayerPrefs.SetInt("dailyFoodAtual", a);
+            Instantiate(main.mainScript.clickAnimacao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+
+            return;
+        }
+
+        if (vermelho.fillAmount <= 0 && PlayerPrefs.GetInt("dailyFoodAtual") <= 0) {
+            Instantiate(comidaPref);
+            vermelho.fillAmount = 1;
+            StartCoroutine("tempoCarne1");
+            Instantiate(main.mainScript.clickAnimacao, this.gameObject.transform.position, this.gameObject.transform.rotation);
+        }
+    }
+
+
+    IEnumerator tempoCarne1() {
+
+        while (vermelho.fillAmount > 0) {
+            yield return new WaitForSeconds(0.1f);
+            vermelho.fillAmount -= 0.01f;
+        }
+        Instantiate(main.mainScript.skillReadyAnimPref, this.gameObject.transform.position, this.gameObject.transform.rotation);
+    }
+
+
+}

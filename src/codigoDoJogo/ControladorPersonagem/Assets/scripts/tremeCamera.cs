@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class tremeCamera : MonoBehaviour
+{
+    void Start()
+    {
+        Camera.main.gameObject.GetComponent<Animation>().Play();
+    }
+
+    void Update()
+    {
+
+    }
+}
