@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class NPCManager : MonoBehaviour {
+
+    public static bool temVisita;
+}

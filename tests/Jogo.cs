@@ -1,0 +1,31 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Jogo
+{
+    protected Jogo()
+    {
+        Host.Reset();
+        Host.PrefsFile = Path.GetTempFileName();
+        Cenas.registra();
+        Random.InitState(7);
+    }
+
+    protected static pet petAtivo => main.pet.GetComponent<pet>();
+
+    protected static GameObject ache(string nome) => GameObject.Find(nome);
+
+    protected static void toca(string nome) => Assert.True(Host.Tap(ache(nome)), nome);
+
+    protected static void novoJogo(string cena = "tutorialComidas")
+    {
+        Host.LoadScene("novoJogo");
+        Host.Run(0.1f);
+        if (cena != "tutorialComidas") Host.LoadScene(cena);
+        Host.Run(0.1f);
+        Assert.Equal(cena, Host.ActiveScene);
+    }
+}
