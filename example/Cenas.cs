@@ -125,6 +125,7 @@ public static class Cenas
         var c = prefab<comidaPref>(qual);
         c.transform.position = new Vector3(0, 4, 0);
         c.qualComida = qual;
+        c.gameObject.tag = "comida";
         c.quantidadeFome = 10;
         c.comidaUpPref = fome;
         c.adicionaAlegriaPref = alegria;
