@@ -136,6 +136,7 @@ public static class Cenas
     static GameObject disco(int numero)
     {
         var d = prefab<upload>("disk" + numero, true);
+        d.gameObject.tag = "disco";
         d.uploadQualNumero = numero;
         foreach (var lane in new[] { "top", "mid", "bot" })
         {
@@ -145,6 +146,21 @@ public static class Cenas
             typeof(upload).GetField(lane == "top" ? "upLoadTop" : lane == "mid" ? "upLoadMid" : "upLoadBot").SetValue(d, som.gameObject);
         }
         return d.gameObject;
+    }
+
+    static GameObject inimigo(string nome, string tipo, int hp, int poder, GameObject expPref)
+    {
+        var i = add<inimigoScript>(obj(nome, null, 6, -0.25f, false));
+        i.tipo = tipo;
+        i.hpInicial = hp;
+        i.poder = poder;
+        i.experiencia = 10;
+        i.quantidadeGold = 5;
+        i.tiroPref = tiro(tipo, false);
+        i.expPref = expPref;
+        i.barraEspecial = imagem("barraEspecial", i.gameObject, 0);
+        colisor(i.gameObject, 1, 2);
+        return i.gameObject;
     }
 
     static GameObject criaMain()
@@ -224,6 +240,13 @@ public static class Cenas
         var digimon = script<mainDigimon>("mainDigimon");
         digimon.digimons = new[] { criaPet(digimon.gameObject, "koromon", "nature", adicionadores),
             criaPet(digimon.gameObject, "tentomon", "nature", adicionadores), criaPet(digimon.gameObject, "biyomon", "angel", adicionadores) };
+
+        var chefe = inimigo("mugendramon", "dragon", 20, 60, adicionadores[5]);
+        chefe.GetComponent<inimigoScript>().ehBoss = true;
+        chefe.GetComponent<inimigoScript>().nomeBoss = "mugendramon";
+        if (cena == "parasitePost") add<ultimoChefe>(chefe);
+        botao<botaoBatalha>("botaoBatalha").inimigos = new[] { inimigo("goburimon", "magic", 3, 30, adicionadores[5]),
+            inimigo("gazimon", "magic", 3, 30, adicionadores[5]), chefe };
 
         foreach (var atributo in new[] { "angel", "nature", "sword" })
         {

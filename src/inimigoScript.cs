@@ -202,6 +202,7 @@ public class inimigoScript : MonoBehaviour {
             main.pet.GetComponent<pet>().menuSkills.gameObject.SetActive(false);
             main.mainScript.entrouBatalha = false;
             gameObject.SetActive(false);
+            CancelInvoke("verificaSeMorreu");
         }
     }
 
