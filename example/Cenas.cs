@@ -314,6 +314,47 @@ public static class Cenas
         script<apareceDialogo>("dialogoTutorial").tempoAparecer = 3;
         botao<voltarMenu>("voltarMenu").menu = menus[0];
 
+        script<tamerPointsDisplay>("tamerPointsDisplay");
+        var data = add<dataPet>(imagem("dataTentomon").gameObject);
+        data.nomePet = "tentomon";
+        imagem("fotoTentomon", data.gameObject);
+        script<naoApareceDia>("nuvem");
+        foreach (var (porta, destino, preco, level) in new[] { ("portaWormoBed", "wormoBed", 30, 1), ("portaSkyDome", "skyDome", 30, 5),
+            ("portaStartingSite", "startingSite", 30, 1), ("portaInTrainingPlains", "inTrainingPlains", 0, 1) })
+        {
+            var h = botao<habitatEscolha>(porta);
+            h.nomeScene = destino;
+            h.preco = preco;
+            h.levelAcesso = level;
+        }
+        var rush = botao<habitatEscolha>("portaDigirushDome");
+        rush.nomeScene = "digirushDome";
+        rush.usaTamerPoints = true;
+        rush.tamerPointsNecessarios = 50;
+        rush.levelAcessoDigirush = 1;
+        var habitats = script<habitatManager>("habitatManager");
+        habitats.arvores = Enumerable.Range(0, 3).Select(i => obj("habitatLista" + i, habitats.gameObject)).ToArray();
+        var arvores = script<arvoreEvolucaoManager>("arvoreEvolucaoManager");
+        arvores.arvores = Enumerable.Range(0, 3).Select(i => obj("arvore" + i, arvores.gameObject)).ToArray();
+        foreach (var (nome, manager, direita) in new[] { ("habitatDireita", habitats.gameObject, true), ("habitatEsquerda", habitats.gameObject, false),
+            ("arvoreDireita", arvores.gameObject, true), ("arvoreEsquerda", arvores.gameObject, false) })
+        {
+            var m = botao<mudaHabitats>(nome);
+            m.manager = manager;
+            m.direita = direita;
+        }
+        botao<botaoHabitats>("botaoHabitats").cameraMundo = obj("cameraMundo").AddComponent<Camera>();
+        var portal = botao<portalManager>("portal");
+        portal.col = portal.GetComponent<Collider2D>();
+        var reverte = botao<digivice>("digivice");
+        reverte.temQuePagar = true;
+        reverte.preco = 800;
+        reverte.nomePetInicial = "koromon";
+        botao<digiviceLaranja>("digiviceLaranja");
+        var npc = botao<bossBattleScript>("npcBoss");
+        npc.pet = digimon.gameObject;
+        npc.falaPref = obj("fala", npc.gameObject, 0, 0, false);
+
         preenche();
     }
 

@@ -20,10 +20,11 @@ public abstract class Jogo
 
     protected static void toca(string nome) => Assert.True(Host.Tap(ache(nome)), nome);
 
-    protected static void novoJogo(string cena = "tutorialComidas")
+    protected static void novoJogo(string cena = "tutorialComidas", System.Action antes = null)
     {
         Host.LoadScene("novoJogo");
         Host.Run(0.1f);
+        antes?.Invoke();
         if (cena != "tutorialComidas") Host.LoadScene(cena);
         Host.Run(0.1f);
         Assert.Equal(cena, Host.ActiveScene);

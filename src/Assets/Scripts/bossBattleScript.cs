@@ -31,6 +31,7 @@ public class bossBattleScript : MonoBehaviour
         canvas.gameObject.SetActive(true);
         jaUsou = false;
         tempoVisitaNum = Random.Range(30,300);
+        StartCoroutine("tempoVisita");
     }
 
     void FixedUpdate()
