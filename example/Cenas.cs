@@ -355,6 +355,42 @@ public static class Cenas
         npc.pet = digimon.gameObject;
         npc.falaPref = obj("fala", npc.gameObject, 0, 0, false);
 
+        var moeda = prefab<moedaPref>("moeda");
+        moeda.transform.position = new Vector3(0, 4, 0);
+        moeda.gameObject.tag = "moeda";
+        corpo(moeda.gameObject, 1, 0.5f, 0.5f);
+        script<comprarDailyFood>("comprarDailyFood");
+        script<maxStoredFoodReached>("maxStoredFood").vermelho = new Color(1, 0, 0);
+        script<displayMaxStoredFood>("displayMaxStoredFood");
+        script<compraDigiruby>("compraDigiruby").preco = 10;
+        script<item>("item");
+        add<displayDigiRuby>(texto("digiruby").gameObject);
+        add<displayDigipartes>(texto("digipartes").gameObject);
+        foreach (var nomeItem in new[] { "HappyPillow", "EspecialEggLine" })
+        {
+            var l = script<lojaGoldenEggs>("loja" + nomeItem);
+            l.gameObject.tag = "lojaGoldenEgg";
+            l.nomeItem = nomeItem;
+            l.preco = 8;
+        }
+        script<lojaGoldenEggsManager>("lojasGoldenEggs");
+        script<IAP>("comprarPasse");
+        var passe = botao<comprarPasseLivre>("botaoPasseLivre");
+        passe.colider = passe.GetComponent<Collider2D>();
+        add<temFreePass>(texto("temFreePass").gameObject).GetComponent<Text>().text = "Free pass";
+        script<freeTicket>("freeTicket");
+        var ovo = botao<eggSupportScript>("npcOvo");
+        ovo.nomeOvo = "ovoDourado";
+        ovo.preco = 50;
+        ovo.maxLevel = 50;
+        ovo.objetoPref = moeda.gameObject;
+        script<liberaComOvo>("liberaComOvo").nomeOvo = "ovoDourado";
+        if (cena == "cristalLake")
+        {
+            script<varaPesca>("varaPesca", null, 3, 3).premios = new[] { moeda.gameObject };
+            botao<clicaInstancia>("botaoIsca").prefab = prefab<adicionaPesca>("isca").gameObject;
+        }
+
         preenche();
     }
 

@@ -164,7 +164,7 @@ UnityPurchasing.Initialize(this, builder);
         {
             Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
 
-            PlayerPrefs.SetInt("Items_All", 1);
+            PlayerPrefs.SetInt("freePass", 1);
 
             _Main.Invoke("Got_Items", 0);
         }

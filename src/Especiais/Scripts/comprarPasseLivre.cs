@@ -24,6 +24,6 @@ public class comprarPasseLivre : MonoBehaviour {
 
 	void OnMouseDown()
 	{
-		mainCompra.SendMessage ("comprarPasseLivre");
+		mainCompra.SendMessage ("BuyNonConsumable");
 	}
 }
