@@ -255,7 +255,7 @@ public static class Cenas
         }
         script<medidorDeHumor>("medidorDeHumor");
         add<idadeDisplayUI>(texto("idade").gameObject);
-        add<numeroUpEfect>((script<displayDinheiro>("displayDinheiro").textoDinheiro = texto("dinheiro")).gameObject);
+        add<numeroUpEfect>((script<displayDinheiro>("displayDinheiro").textoDinheiro = texto("dinheiro")).gameObject).corBrilho = new Color(1, 1, 0);
         script<defesaUiDisplay>("defesaUiDisplay");
         script<keysUI>("keysUI");
         script<barraEvoUI>("barraEvoUI");
@@ -391,16 +391,96 @@ public static class Cenas
             botao<clicaInstancia>("botaoIsca").prefab = prefab<adicionaPesca>("isca").gameObject;
         }
 
+        botao<mudaSom>("mudaSom");
+        script<somScript>("musica").gameObject.AddComponent<AudioSource>();
+        script<setaDificuldade>("dificuldade");
+        botao<abreLink>("site").url = "https://example.org/digimon";
+        script<talkBabamonINicial>("talkBabamon");
+        script<dialogoLuta>("dialogoLuta");
+        script<avisoEnterStartingSite>("avisoStartingSite");
+        script<trainingManualIcone>("iconeTrainingManual");
+        add<temTrainingManual>(texto("temTrainingManual").gameObject).GetComponent<Text>().text = "Training manual";
+        var desliga = botao<desligaColiderNabatalha>("botaoForaDaBatalha");
+        desliga.colider = desliga.GetComponent<Collider2D>();
+        script<destroySeAtacaram>("avisoAtaque");
+        script<doubleTapOpenBag>("avisoBolsa");
+        script<discosTutorial>("discosTutorial");
+        script<agumonPet>("agumon").nome = "agumon";
+        script<petCoragem>("petCoragem").nome = "agumon";
+        script<petLaranja>("petLaranja").nome = "koromon";
+
+        var anim = script<spriteAnim>("spriteAnim");
+        anim.gameObject.AddComponent<SpriteRenderer>();
+        anim.sprites = new[] { new Sprite { name = "quadro0" }, new Sprite { name = "quadro1" } };
+        anim.velocidade = 0.5f;
+        script<rotacao>("rotacao").quantidade = 1;
+        var brilho = script<brilhoRush>("brilhoRush");
+        brilho.gameObject.AddComponent<SpriteRenderer>();
+        brilho.cores = new[] { new Color(1, 0, 0), new Color(0, 1, 0), new Color(0, 0, 1), new Color(1, 1, 0) };
+        script<notasMusicaisAleatorias>("nota").gameObject.AddComponent<SpriteRenderer>();
+        obj("particulaPermanente", obj("fogo")).AddComponent<ParticleSystem>().gameObject.AddComponent<particulaPermanente>();
+        script<destroyComTempo>("efemero").tempo = 2;
+        script<acompanhaCamera>("fundo");
+        script<tremeCamera>("tremor");
+        var cor = script<corIgualdaParticula>("corParticula");
+        cor.gameObject.AddComponent<ParticleSystem>();
+        cor.quadrado = imagem("quadrado");
+        cor.quadrado.color = new Color(0, 0, 1);
+        foreach (var nome in new[] { "icone1", "icone2" })
+        {
+            var icone = obj(nome);
+            icone.tag = "iconeBatalha";
+            corpo(icone, 0, 1, 1, true);
+            if (nome == "icone1") add<posicaoIconesBatalha>(icone);
+        }
+
         preenche();
     }
 
     static void digirush()
     {
+        var personagem = script<ControladorPersonagem>("personagem", null, 0, 0.5f);
+        personagem.velocidade = 3;
+        personagem.forcaPulo = 400;
+        corpo(personagem.gameObject, 1, 1, 1);
+        colisor(script<verificaSeEstaNoChao>("sensor", personagem.gameObject).gameObject, 0.8f, 0.2f);
+        var chao = obj("plataforma", null, 50, -0.5f);
+        chao.tag = "plataforma";
+        colisor(chao, 200, 1, false);
+        foreach (var x in new[] { 3, 6 })
+        {
+            var ovo = script<goldenEggRush>("ovoDourado" + x, null, x, 0.5f);
+            colisor(ovo.gameObject, 0.5f, 0.5f);
+            ovo.quantidadeRush = 10;
+            ovo.particula = obj("particula", ovo.gameObject, x, 0.5f, false);
+            var digimon = add<digimonGoldEgg>(obj("digimon", ovo.gameObject, x, 0.5f, false));
+            digimon.gameObject.AddComponent<Rigidbody2D>();
+            ovo.digimon = new[] { digimon.gameObject };
+        }
+        add<displayGoldenEggs>(texto("ovosColetados").gameObject);
+        add<displayBarraRush>(imagem("barraRush").gameObject);
+        add<displayPodeRush>(imagem("podeRush").gameObject);
+        script<StageResults>("resultados", obj("canvasRush")).gameObject.SetActive(false);
         preenche();
     }
 
     static void batalhaDisks()
     {
+        var batalha = script<mainB>("mainB");
+        batalha.tempoEscolhaDisks = 3;
+        batalha.iconeEscolhaVazio = Host.Prefab("iconeVazio");
+        obj("fundoRows");
+        foreach (var nome in new[] { "hpAliado", "hpAliadoFundo", "hpInimigo", "hpInimigoFundo" }) texto(nome);
+        var aliado = script<jogador1>("jogador1");
+        aliado.hp = 100;
+        batalha.jogador1 = aliado.gameObject;
+        var inimigo = script<jogador2>("jogador2");
+        inimigo.hp = 90;
+        batalha.jogador2 = inimigo.gameObject;
+        var icone = Host.Prefab("iconeAtaque");
+        for (int i = 1; i <= 4; i++) botao<clicaDisk>("disk" + i).iconeNaSequencia = icone;
+        botao<clicaDiskEvo>("diskEvo").quantidade = 50;
+        add<displayTempoBatalha>(texto("tempoBatalha").gameObject);
         preenche();
     }
 }

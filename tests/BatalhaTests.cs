@@ -10,7 +10,7 @@ public class BatalhaTests : Jogo
         petAtivo.fome = 50;
         toca("botaoBatalha");
         Host.Run(0.1f);
-        return ache("botaoBatalha").GetComponent<botaoBatalha>().inimigos.Select(i => i.GetComponent<inimigoScript>()).Single(i => i.gameObject.activeInHierarchy);
+        return inimigoAtivo();
     }
 
     static skill bot => ache("skillbot").GetComponent<skill>();

@@ -16,6 +16,9 @@ public abstract class Jogo
 
     protected static pet petAtivo => main.pet.GetComponent<pet>();
 
+    protected static inimigoScript inimigoAtivo() => System.Linq.Enumerable.Single(
+        ache("botaoBatalha").GetComponent<botaoBatalha>().inimigos, i => i.activeInHierarchy).GetComponent<inimigoScript>();
+
     protected static GameObject ache(string nome) => GameObject.Find(nome);
 
     protected static void toca(string nome) => Assert.True(Host.Tap(ache(nome)), nome);

@@ -29,7 +29,7 @@ namespace UnityEngine
         static readonly List<Routine> routines = new List<Routine>();
         static readonly List<GameObject> doomed = new List<GameObject>();
         static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string), (MethodInfo method, bool withArg)> methods = new Dictionary<(Type, string), (MethodInfo, bool)>();
         static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
         static string nextScene;
         static bool building;
@@ -82,10 +82,10 @@ namespace UnityEngine
         static bool InScene(GameObject go) => !go.destroyed && !go.Root.template;
 
         internal static GameObject Find(Func<GameObject, bool> match) =>
-            objects.FirstOrDefault(o => InScene(o) && o.live && o.activeInHierarchy && match(o));
+            objects.FirstOrDefault(o => match(o) && o.live && InScene(o) && o.activeInHierarchy);
 
         internal static GameObject[] FindAll(Func<GameObject, bool> match) =>
-            objects.Where(o => InScene(o) && o.live && o.activeInHierarchy && match(o)).ToArray();
+            objects.Where(o => match(o) && o.live && InScene(o) && o.activeInHierarchy).ToArray();
 
         internal static AsyncOperation RequestLoad(string name)
         {
@@ -107,6 +107,8 @@ namespace UnityEngine
             try { scenes.FirstOrDefault(s => s.name == name).build?.Invoke(); }
             finally { building = false; }
             Flush();
+            foreach (var go in doomed.ToList()) Kill(go);
+            doomed.Clear();
             foreach (var op in loading) op.isDone = true;
             loading.Clear();
         }
@@ -253,21 +255,24 @@ namespace UnityEngine
             return any;
         }
 
-        static MethodInfo Find(Type type, string name)
+        static MethodInfo Find(Type type, string name) => Method(type, name).method;
+
+        static (MethodInfo method, bool withArg) Method(Type type, string name)
         {
-            if (methods.TryGetValue((type, name), out var m)) return m;
+            if (methods.TryGetValue((type, name), out var found)) return found;
+            MethodInfo m = null;
             for (var t = type; t != null && m == null; t = t.BaseType)
                 m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                     .FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
-            return methods[(type, name)] = m;
+            return methods[(type, name)] = (m, m != null && m.GetParameters().Length == 1);
         }
 
         static object Call(MonoBehaviour mb, string name, object arg)
         {
-            var m = Find(mb.GetType(), name);
+            var (m, withArg) = Method(mb.GetType(), name);
             if (m == null) return null;
             object result;
-            try { result = m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null); }
+            try { result = m.Invoke(mb, withArg ? new[] { arg } : null); }
             catch (TargetInvocationException e)
             {
                 Debug.Log("error: " + mb.GetType().Name + "." + name + " on " + mb.owner.name + ": " + e.InnerException);
@@ -329,23 +334,25 @@ namespace UnityEngine
         static bool Ready(Routine r) => !r.endOfFrame && frame >= r.frame && now >= r.due - 1e-6
             && (r.operation == null || r.operation.isDone) && (r.inner == null || r.inner.done);
 
-        static IEnumerable<MonoBehaviour> Running() =>
+        static List<MonoBehaviour> Running() =>
             objects.Where(o => o.live && !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
-        static void Update(string message)
+        static void Update(List<MonoBehaviour> running, string message)
         {
-            foreach (var mb in Running())
-                if (mb.started && mb.enabled && !mb.destroyed && mb.owner.live && mb.owner.activeInHierarchy) Call(mb, message, null);
+            foreach (var mb in running)
+                if (mb.started && mb.enabled && !mb.destroyed && Find(mb.GetType(), message) != null && mb.owner.live && mb.owner.activeInHierarchy)
+                    Call(mb, message, null);
         }
 
         static void Frame()
         {
             frame++;
-            foreach (var mb in Running())
+            var running = Running();
+            foreach (var mb in running)
                 if (!mb.started && mb.enabled && !mb.destroyed && mb.owner.live && mb.owner.activeInHierarchy) { mb.started = true; Call(mb, "Start", null); }
-            Update("FixedUpdate");
+            Update(running, "FixedUpdate");
             Physics();
-            Update("Update");
+            Update(running, "Update");
             foreach (var i in invokes.Where(i => i.due <= now + 1e-6).ToList())
             {
                 if (!invokes.Contains(i)) continue;
@@ -369,7 +376,7 @@ namespace UnityEngine
             for (var t = c.transform; t != null; t = t.parent)
             {
                 var rb = t.gameObject.GetComponent<Rigidbody2D>();
-                if (rb != null) return rb;
+                if (!(rb is null)) return rb;
             }
             return null;
         }
@@ -392,7 +399,8 @@ namespace UnityEngine
         {
             var colliders = objects.Where(o => o.live && !o.destroyed && o.activeInHierarchy)
                 .SelectMany(o => o.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
-            var solid = colliders.Where(c => !c.isTrigger && Body(c) == null).ToList();
+            var bodies = colliders.Select(Body).ToList();
+            var solid = colliders.Where((c, i) => !c.isTrigger && bodies[i] is null).ToList();
             foreach (var rb in objects.Where(o => o.live && !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody2D>()).ToList())
             {
                 rb.velocity = new Vector2(rb.velocity.x, rb.velocity.y - 9.81f * rb.gravityScale * Step);
@@ -411,12 +419,11 @@ namespace UnityEngine
                     }
             }
             var current = new HashSet<(Collider2D, Collider2D)>();
-            var bodies = colliders.Select(Body).ToList();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
-                    if ((bodies[i] == null && bodies[j] == null) || bodies[i] == (object)bodies[j] || !(a.isTrigger || b.isTrigger) || !Overlap(a, b)) continue;
+                    if ((bodies[i] is null && bodies[j] is null) || ReferenceEquals(bodies[i], bodies[j]) || !(a.isTrigger || b.isTrigger) || !Overlap(a, b)) continue;
                     current.Add((a, b));
                     Touch(a, b, touching.Contains((a, b)) ? "OnTriggerStay2D" : "OnTriggerEnter2D");
                 }
