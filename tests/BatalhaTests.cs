@@ -158,6 +158,19 @@ public class BatalhaTests : Jogo
     }
 
     [Fact]
+    public void mugendramonVemQuandoMarcadoEFicaRegistradoAoCair()
+    {
+        novoJogo("inTrainingPlains", () => PlayerPrefs.SetInt("vaiLutarComMugendramon", 1));
+        toca("botaoBatalha");
+        Host.Run(0.1f);
+        Assert.Equal("mugendramon", inimigoAtivo().name);
+        Assert.Equal(10, petAtivo.fome);
+        inimigoAtivo().mataInimigo = true;
+        Host.Run(0.4f);
+        Assert.Equal(1, PlayerPrefs.GetInt("mugendramon"));
+    }
+
+    [Fact]
     public void saudeDoisNaBatalhaEhAMorteDoPet()
     {
         entraNaBatalha();

@@ -69,7 +69,7 @@ public class MundoTests : Jogo
         toca("botaoBatalha");
         Host.Run(0.1f);
         Assert.Null(ache("digivicetentomon(Clone)"));
-        foreach (var i in ache("botaoBatalha").GetComponent<botaoBatalha>().inimigos) i.GetComponent<inimigoScript>().mataInimigo = true;
+        inimigoAtivo().mataInimigo = true;
         Host.Run(0.5f);
         petAtivo.humor = 300;
         Host.Run(0.1f);
@@ -178,7 +178,7 @@ public class MundoTests : Jogo
         toca("botaoBatalha");
         Host.Run(0.1f);
         Assert.False(Host.Tap(ache("portal")));
-        foreach (var i in ache("botaoBatalha").GetComponent<botaoBatalha>().inimigos) i.GetComponent<inimigoScript>().mataInimigo = true;
+        inimigoAtivo().mataInimigo = true;
         Host.Run(0.5f);
         toca("portal");
         Host.Run(0.1f);

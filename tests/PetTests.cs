@@ -55,6 +55,7 @@ public class PetTests : Jogo
         toca("botaoCarne");
         Host.Run(10f);
         Assert.Empty(GameObject.FindGameObjectsWithTag("comida"));
+        Assert.NotNull(ache("skillReadyAnimPref(Clone)"));
         toca("botaoCarne");
         Host.Run(0.5f);
         toca("botaoCarne");

@@ -20,7 +20,7 @@ namespace UnityEngine
         class Routine
         {
             public MonoBehaviour target; public string method; public IEnumerator body; public Coroutine handle;
-            public double due; public long frame; public bool endOfFrame; public AsyncOperation operation; public Coroutine inner;
+            public double due; public long frame; public bool endOfFrame; public AsyncOperation operation;
         }
 
         static readonly List<GameObject> objects = new List<GameObject>();
@@ -287,12 +287,12 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour mb, string method) => invokes.RemoveAll(i => i.target == (object)mb && i.method == method);
 
-        internal static Coroutine StartCoroutine(MonoBehaviour mb, string method, object arg, bool withArg)
+        internal static Coroutine StartCoroutine(MonoBehaviour mb, string method, object arg)
         {
-            var m = Find(mb.GetType(), method);
+            var (m, withArg) = Method(mb.GetType(), method);
             if (m == null) { Debug.Log("error: coroutine " + method + " not found on " + mb.owner.name); return null; }
             if (!mb.owner.live || !mb.owner.activeInHierarchy) return StartCoroutine(mb, (IEnumerator)null, method);
-            return StartCoroutine(mb, (IEnumerator)m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null), method);
+            return StartCoroutine(mb, (IEnumerator)m.Invoke(mb, withArg ? new[] { arg } : null), method);
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator body, string method)
@@ -320,19 +320,18 @@ namespace UnityEngine
                 Debug.Log("error: coroutine " + r.method + " on " + r.target.owner.name + ": " + e);
                 more = false;
             }
-            if (!more || !routines.Contains(r)) { routines.Remove(r); r.handle.done = true; return; }
-            r.due = 0; r.frame = frame + 1; r.endOfFrame = false; r.operation = null; r.inner = null;
+            if (!more || !routines.Contains(r)) { routines.Remove(r); return; }
+            r.due = 0; r.frame = frame + 1; r.endOfFrame = false; r.operation = null;
             switch (r.body.Current)
             {
                 case WaitForSeconds w: r.due = now + w.seconds; break;
                 case WaitForEndOfFrame _: r.endOfFrame = true; break;
                 case AsyncOperation op: r.operation = op; break;
-                case Coroutine c: r.inner = c; break;
             }
         }
 
         static bool Ready(Routine r) => !r.endOfFrame && frame >= r.frame && now >= r.due - 1e-6
-            && (r.operation == null || r.operation.isDone) && (r.inner == null || r.inner.done);
+            && (r.operation == null || r.operation.isDone);
 
         static List<MonoBehaviour> Running() =>
             objects.Where(o => o.live && !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();

@@ -55,8 +55,8 @@ namespace UnityEngine
         public void InvokeRepeating(string method, float time, float repeatRate) => Host.AddInvoke(this, method, time, repeatRate);
         public void CancelInvoke(string method) => Host.CancelInvoke(this, method);
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine, null);
-        public Coroutine StartCoroutine(string method) => Host.StartCoroutine(this, method, null, false);
-        public Coroutine StartCoroutine(string method, object value) => Host.StartCoroutine(this, method, value, true);
+        public Coroutine StartCoroutine(string method) => Host.StartCoroutine(this, method, null);
+        public Coroutine StartCoroutine(string method, object value) => Host.StartCoroutine(this, method, value);
         public void StopCoroutine(string method) => Host.StopCoroutine(this, method);
         public static void print(object message) => Debug.Log(message);
     }
@@ -128,7 +128,7 @@ namespace UnityEngine
     }
 
     public class YieldInstruction { }
-    public class Coroutine : YieldInstruction { internal bool done; }
+    public class Coroutine : YieldInstruction { }
     public class WaitForEndOfFrame : YieldInstruction { }
 
     public class WaitForSeconds : YieldInstruction
