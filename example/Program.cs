@@ -15,7 +15,10 @@ public static class Program
         Console.WriteLine("scene " + Host.ActiveScene);
         string linha;
         while ((linha = Console.ReadLine()) != null)
+        {
             Console.WriteLine(comando(linha.Split(' ', StringSplitOptions.RemoveEmptyEntries)));
+            PlayerPrefs.Write();
+        }
     }
 
     public static string comando(string[] p)

@@ -54,6 +54,7 @@ namespace UnityEngine
         {
             Flush();
             for (int n = (int)Math.Round(seconds / Step); n > 0; n--) Frame();
+            PlayerPrefs.Write();
         }
 
         public static bool Tap(GameObject target)
@@ -62,16 +63,17 @@ namespace UnityEngine
             if (target == null || !target.live || !target.activeInHierarchy) return false;
             if (!target.components.Any(c => c is Collider2D col && col.enabled && !c.destroyed)) return false;
             Send(target, "OnMouseDown", null);
+            PlayerPrefs.Write();
             return true;
         }
 
         public static void Reset()
         {
+            PlayerPrefs.Forget();
             foreach (var go in objects.ToList()) Kill(go);
             objects.Clear(); scenes.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); loading.Clear();
             touching.Clear();
             nextScene = null; frame = 0; ActiveScene = "";
-            PlayerPrefs.Forget();
         }
 
         internal static void Register(GameObject go)

@@ -94,16 +94,29 @@ namespace UnityEngine
             }
         }
 
-        internal static void Forget() => keys = null;
+        static bool changed;
+
+        internal static void Forget()
+        {
+            Write();
+            keys = null;
+        }
+
+        internal static void Write()
+        {
+            if (!changed || keys == null) return;
+            changed = false;
+            File.WriteAllLines(Host.PrefsFile, keys.Select(k =>
+                (k.Value is int ? "i" : k.Value is float ? "f" : "s") + "\t" + k.Key + "\t" +
+                Convert.ToString(k.Value, System.Globalization.CultureInfo.InvariantCulture)));
+        }
 
         static T Get<T>(string key, T none) => Keys.TryGetValue(key, out var v) && v is T t ? t : none;
 
         static void Set(string key, object value)
         {
             Keys[key] = value;
-            File.WriteAllLines(Host.PrefsFile, keys.Select(k =>
-                (k.Value is int ? "i" : k.Value is float ? "f" : "s") + "\t" + k.Key + "\t" +
-                Convert.ToString(k.Value, System.Globalization.CultureInfo.InvariantCulture)));
+            changed = true;
         }
 
         public static int GetInt(string key) => Get(key, 0);
