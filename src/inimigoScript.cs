@@ -143,7 +143,7 @@ public class inimigoScript : MonoBehaviour {
 
     void morreuInimigo()
     {
-        nomeHabitatMortes = PlayerPrefs.GetString("habitatNome");
+        nomeHabitatMortes = PlayerPrefs.GetString("nomeHabitat");
         nomeHabitatMortes = "monstrosMortosEm" + nomeHabitatMortes;
         num = PlayerPrefs.GetInt(nomeHabitatMortes);
         num++;

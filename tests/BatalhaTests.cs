@@ -72,7 +72,7 @@ public class BatalhaTests : Jogo
         Assert.False(inimigo.gameObject.activeInHierarchy);
         Assert.True(petAtivo.petIdle.GetComponent<SpriteRenderer>().enabled);
         Assert.Equal("menuAnimEnter", ache("menuPrincipalPai").GetComponent<Animation>().lastPlayed);
-        Assert.Equal(1, PlayerPrefs.GetInt("monstrosMortosEm"));
+        Assert.Equal(1, PlayerPrefs.GetInt("monstrosMortosEminTrainingPlains"));
         Host.Run(10f);
         Assert.InRange(ache("barraEvoUI").GetComponent<barraEvoUI>().quantidade, 5 * tiros(), 20 * tiros());
         Assert.Equal(115, main.mainScript.dinheiro);

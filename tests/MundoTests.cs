@@ -19,7 +19,7 @@ public class MundoTests : Jogo
     [Fact]
     public void umDiaInteiroTerminaNoSonoQueSalvaERecarrega()
     {
-        novoJogo("inTrainingPlains", () => PlayerPrefs.SetInt("HappyPillow", 1));
+        novoJogo("inTrainingPlains", () => PlayerPrefs.SetInt("HappyPillow", 100));
         petAtivo.vontadeDeComer = 0;
         petAtivo.fome = 80;
         petAtivo.humor = 0;
@@ -229,5 +229,12 @@ public class MundoTests : Jogo
         Host.Run(npc.tempoVisitaNum + 1.1f);
         Assert.Null(ache("npcBoss"));
         Assert.False(NPCManager.temVisita);
+
+        var saida = System.Console.Out;
+        var log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        do Host.LoadScene("inTrainingPlains"); while (ache("npcBoss") != null);
+        System.Console.SetOut(saida);
+        Assert.DoesNotContain("coroutine tempoVisita couldn't be started", log.ToString());
     }
 }

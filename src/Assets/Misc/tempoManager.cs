@@ -20,7 +20,7 @@ public class tempoManager : MonoBehaviour {
 
 	void Start () {
 
-		if (PlayerPrefs.GetInt ("HappyPillow") == 1) {
+		if (PlayerPrefs.GetInt ("HappyPillow") >= 1) {
 			StartCoroutine ("happyPillowEffect");
 		}
 

@@ -31,7 +31,7 @@ public class bossBattleScript : MonoBehaviour
         canvas.gameObject.SetActive(true);
         jaUsou = false;
         tempoVisitaNum = Random.Range(30,300);
-        StartCoroutine("tempoVisita");
+        if(gameObject.activeInHierarchy) StartCoroutine("tempoVisita");
     }
 
     void FixedUpdate()
