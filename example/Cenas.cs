@@ -447,6 +447,9 @@ public static class Cenas
         var chao = obj("plataforma", null, 50, -0.5f);
         chao.tag = "plataforma";
         colisor(chao, 200, 1, false);
+        var fim = obj("fimDaFase", chao, 12, 0.5f);
+        fim.tag = "fimDaFase";
+        colisor(fim, 1, 20);
         foreach (var x in new[] { 3, 6 })
         {
             var ovo = script<goldenEggRush>("ovoDourado" + x, null, x, 0.5f);
@@ -460,7 +463,8 @@ public static class Cenas
         add<displayGoldenEggs>(texto("ovosColetados").gameObject);
         add<displayBarraRush>(imagem("barraRush").gameObject);
         add<displayPodeRush>(imagem("podeRush").gameObject);
-        script<StageResults>("resultados", obj("canvasRush")).gameObject.SetActive(false);
+        personagem.resultados = script<StageResults>("resultados", obj("canvasRush")).gameObject;
+        personagem.resultados.SetActive(false);
         preenche();
     }
 
@@ -473,6 +477,8 @@ public static class Cenas
         foreach (var nome in new[] { "hpAliado", "hpAliadoFundo", "hpInimigo", "hpInimigoFundo" }) texto(nome);
         var aliado = script<jogador1>("jogador1");
         aliado.hp = 100;
+        aliado.evolucaoPref = prefab<jogador1>("evolucaoPref").gameObject;
+        aliado.evolucaoPref.GetComponent<jogador1>().hp = 150;
         batalha.jogador1 = aliado.gameObject;
         var inimigo = script<jogador2>("jogador2");
         inimigo.hp = 90;

@@ -28,8 +28,9 @@ public class ExtrasTests : Jogo
         toca("personagem");
         Assert.Equal(subida, corpo.velocity.y);
 
-        ache("canvasRush").transform.GetChild(0).gameObject.SetActive(true);
-        Host.Run(0.1f);
+        Assert.Null(ache("resultados"));
+        Host.Run(0.6f);
+        Assert.Equal(0f, corpo.velocity.x);
         Assert.Equal("x5", ache("resultados").GetComponent<StageResults>().TotalGoldenEggsText.text);
         Host.Run(5.2f);
         Assert.Equal("x7", ache("resultados").GetComponent<StageResults>().TotalGoldenEggsText.text);
@@ -63,11 +64,17 @@ public class ExtrasTests : Jogo
 
         for (int i = 0; i < 9; i++) mainB.mainBscript.startTurno();
         Assert.Equal(8, mainB.mainBscript.quantidadeDisks);
-        toca("diskEvo");
-        toca("diskEvo");
-        Host.Run(0.1f);
-        Assert.Null(ache("jogador1"));
-        Assert.NotNull(ache("evolucaoPref(Clone)"));
+        var log = registro(() =>
+        {
+            toca("diskEvo");
+            toca("diskEvo");
+            Host.Run(0.1f);
+            Assert.Null(ache("jogador1"));
+            Assert.Equal(("150", "150"), (ache("hpAliado").GetComponent<Text>().text, ache("hpAliadoFundo").GetComponent<Text>().text));
+            toca("diskEvo");
+        });
+        Assert.Equal(50, ache("evolucaoPref(Clone)").GetComponent<jogador1>().evo);
+        Assert.DoesNotContain("error", log);
     }
 
     [Fact]

@@ -23,6 +23,16 @@ public abstract class Jogo
 
     protected static void toca(string nome) => Assert.True(Host.Tap(ache(nome)), nome);
 
+    protected static string registro(System.Action acao)
+    {
+        var saida = System.Console.Out;
+        var log = new StringWriter();
+        System.Console.SetOut(log);
+        try { acao(); }
+        finally { System.Console.SetOut(saida); }
+        return log.ToString();
+    }
+
     protected static void novoJogo(string cena = "tutorialComidas", System.Action antes = null)
     {
         Host.LoadScene("novoJogo");

@@ -230,11 +230,7 @@ public class MundoTests : Jogo
         Assert.Null(ache("npcBoss"));
         Assert.False(NPCManager.temVisita);
 
-        var saida = System.Console.Out;
-        var log = new System.IO.StringWriter();
-        System.Console.SetOut(log);
-        do Host.LoadScene("inTrainingPlains"); while (ache("npcBoss") != null);
-        System.Console.SetOut(saida);
-        Assert.DoesNotContain("coroutine tempoVisita couldn't be started", log.ToString());
+        var log = registro(() => { do Host.LoadScene("inTrainingPlains"); while (ache("npcBoss") != null); });
+        Assert.DoesNotContain("coroutine tempoVisita couldn't be started", log);
     }
 }

@@ -8,6 +8,7 @@ public class ControladorPersonagem : MonoBehaviour
     public bool estaNoChao;
     public float velocidade;
     public float forcaPulo;
+    public GameObject resultados;
 
     void Awake()
     {
@@ -24,6 +25,15 @@ public class ControladorPersonagem : MonoBehaviour
         if (estaNoChao)
         {
             GetComponent<Rigidbody2D>().AddForce(new Vector2(0, forcaPulo));
+        }
+    }
+
+    void OnTriggerEnter2D(Collider2D ob)
+    {
+        if (ob.gameObject.tag == "fimDaFase")
+        {
+            velocidade = 0;
+            resultados.SetActive(true);
         }
     }
 }
