@@ -138,6 +138,7 @@ public static class Cenas
         var d = prefab<upload>("disk" + numero, true);
         d.gameObject.tag = "disco";
         d.uploadQualNumero = numero;
+        add<destroyComTempo>(d.gameObject).tempo = 4;
         foreach (var lane in new[] { "top", "mid", "bot" })
         {
             var som = prefab<aumentaSomUpload>("upLoad" + lane);
@@ -320,7 +321,9 @@ public static class Cenas
         imagem("fotoTentomon", data.gameObject);
         script<naoApareceDia>("nuvem");
         foreach (var (porta, destino, preco, level) in new[] { ("portaWormoBed", "wormoBed", 30, 1), ("portaSkyDome", "skyDome", 30, 5),
-            ("portaStartingSite", "startingSite", 30, 1), ("portaInTrainingPlains", "inTrainingPlains", 0, 1) })
+            ("portaStartingSite", "startingSite", 30, 1), ("portaInTrainingPlains", "inTrainingPlains", 0, 1),
+            ("portaCristalLake", "cristalLake", 30, 5), ("portaLavaCore", "lavaCore", 30, 5),
+            ("portaTutorialBatalha", "tutorialBatalha", 0, 1), ("portaTutorialBatalha2", "tutorialBatalha2", 0, 1) })
         {
             var h = botao<habitatEscolha>(porta);
             h.nomeScene = destino;
@@ -343,7 +346,9 @@ public static class Cenas
             m.manager = manager;
             m.direita = direita;
         }
-        botao<botaoHabitats>("botaoHabitats").cameraMundo = obj("cameraMundo").AddComponent<Camera>();
+        var cameraMundo = obj("cameraMundo");
+        cameraMundo.tag = "MainCamera";
+        botao<botaoHabitats>("botaoHabitats").cameraMundo = cameraMundo.AddComponent<Camera>();
         var portal = botao<portalManager>("portal");
         portal.col = portal.GetComponent<Collider2D>();
         var reverte = botao<digivice>("digivice");
@@ -362,7 +367,9 @@ public static class Cenas
         script<comprarDailyFood>("comprarDailyFood");
         script<maxStoredFoodReached>("maxStoredFood").vermelho = new Color(1, 0, 0);
         script<displayMaxStoredFood>("displayMaxStoredFood");
-        script<compraDigiruby>("compraDigiruby").preco = 10;
+        var digiruby = script<compraDigiruby>("compraDigiruby");
+        digiruby.preco = 10;
+        digiruby.itemRuby = prefab<item>("itemRuby").gameObject;
         script<item>("item");
         add<displayDigiRuby>(texto("digiruby").gameObject);
         add<displayDigipartes>(texto("digipartes").gameObject);

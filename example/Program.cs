@@ -37,7 +37,10 @@ public static class Program
                 {
                     var m = mb.GetType().GetMethod(p[2]);
                     if (m == null) continue;
-                    m.Invoke(mb, p.Length > 3 ? new object[] { int.Parse(p[3]) } : null);
+                    var ps = m.GetParameters();
+                    if (ps.Length == 0 && p.Length == 3) m.Invoke(mb, null);
+                    else if (ps.Length == 1 && ps[0].ParameterType == typeof(int) && p.Length == 4 && int.TryParse(p[3], out var n)) m.Invoke(mb, new object[] { n });
+                    else return p[2] + " takes (" + string.Join(", ", ps.Select(x => x.ParameterType.Name)) + ")";
                     return "called " + p[2];
                 }
                 return "no method " + p[2] + " on " + p[1];
@@ -51,14 +54,13 @@ public static class Program
 
     static string mostra(GameObject go)
     {
-        var texto = go.name;
-        if (go.GetComponent<Text>() != null) texto += "\n  text: " + go.GetComponent<Text>().text;
+        var texto = go.name + "\n  position: " + go.transform.position + ", rotation: " + go.transform.rotation;
         if (go.GetComponent<Image>() != null) texto += "\n  fill: " + go.GetComponent<Image>().fillAmount;
-        foreach (var mb in go.components.OfType<MonoBehaviour>())
-            foreach (var f in mb.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+        foreach (var c in go.components.Where(c => !(c is Transform)))
+            foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | (c is MonoBehaviour ? BindingFlags.DeclaredOnly : 0)).Where(f => f.Name != "name"))
             {
-                var v = f.GetValue(mb);
-                texto += "\n  " + mb.GetType().Name + "." + f.Name + ": " + (v is UnityEngine.Object o ? (o == null ? "none" : o.name) : v);
+                var v = f.GetValue(c);
+                texto += "\n  " + c.GetType().Name + "." + f.Name + ": " + (v is UnityEngine.Object o ? (o == null ? "none" : o.name) : v);
             }
         return texto;
     }

@@ -29,7 +29,8 @@ public class LojaTests : Jogo
         ache("compraDigiruby").GetComponent<compraDigiruby>().aceitaComprarDigiruby(1);
         Host.Run(0.1f);
         Assert.Equal("5", ache("digipartes").GetComponent<Text>().text);
-        Assert.NotNull(ache("itemRuby(Clone)"));
+        ache("itemRuby(Clone)").GetComponent<item>().adicionaRuby(1);
+        Assert.Equal(2, PlayerPrefs.GetInt("digiruby"));
         Assert.Null(ache("compraDigiruby"));
 
         PlayerPrefs.SetInt("totalGoldenEggs", 5);

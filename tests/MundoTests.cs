@@ -163,7 +163,7 @@ public class MundoTests : Jogo
         Assert.NotNull(ache("arvore1"));
         toca("botaoHabitats");
         Assert.True(ache("cameraMundo").GetComponent<Camera>().enabled);
-        Assert.Null(Camera.main);
+        Assert.True(Camera.main == ache("cameraMundo").GetComponent<Camera>());
     }
 
     [Fact]
