@@ -87,7 +87,7 @@ public class habitatEscolha : MonoBehaviour {
         }
         if (usaTamerPoints == true)
         {
-            if (temTamerPointsSuficientes() == true)
+            if (temTamerPointsSuficientes() == true && (verificaSePodeEntrar() == true))
             {
                 PlayerPrefs.SetString("habitatNome", nomeScene);
                 main.pet.GetComponent<pet>().SaveGame();
@@ -114,7 +114,7 @@ public class habitatEscolha : MonoBehaviour {
         {
             return false;
         }
-        if (main.pet.GetComponent<pet>().level >= levelAcesso && (usaTamerPoints == false))
+        if (main.pet.GetComponent<pet>().level >= levelAcesso)
         {
             displayLevelAcesso.color = new Color(0f, 1f, 0.4f, 1f);
             return true;

@@ -35,7 +35,14 @@ public class inimigoScript : MonoBehaviour {
     public GameObject itemGanho;
     private int dinheiroQuantidade;
     public static bool desativaCorre;
+    private int poderBase;
+    private int experienciaBase;
 
+    void Awake()
+    {
+        poderBase = poder;
+        experienciaBase = experiencia;
+    }
 
 
     void OnEnable()
@@ -45,6 +52,8 @@ public class inimigoScript : MonoBehaviour {
         podeCarregar = true;
         barraEspecial.fillAmount = 0f;
         hp = hpInicial;
+        poder = poderBase;
+        experiencia = experienciaBase;
         if (experiencia <= 0)
         {
             experiencia = 1;
@@ -137,7 +146,8 @@ public class inimigoScript : MonoBehaviour {
         main.pet.GetComponent<pet>().humor -= 30;
         keysUI.adicionaBattleData();
         gameObject.SetActive(false);
-
+        CancelInvoke("verificaSeMorreu");
+        CancelInvoke("anoiteceu");
     }
 
 
@@ -188,6 +198,7 @@ public class inimigoScript : MonoBehaviour {
         }
         gameObject.SetActive(false);
         CancelInvoke("verificaSeMorreu");
+        CancelInvoke("anoiteceu");
     }
     void anoiteceu()
     {
@@ -203,6 +214,7 @@ public class inimigoScript : MonoBehaviour {
             main.mainScript.entrouBatalha = false;
             gameObject.SetActive(false);
             CancelInvoke("verificaSeMorreu");
+            CancelInvoke("anoiteceu");
         }
     }
 

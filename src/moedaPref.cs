@@ -23,11 +23,13 @@ public class moedaPref : MonoBehaviour {
 			a = Random.Range (5, 10);
 			main.mainScript.dinheiro += a;
 			if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "lavaCore" || UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "cristalLake") {
+				int comum = a;
 				a = Random.Range (50, 100);
 				if (PlayerPrefs.GetInt ("trainingManual") == 1) {
 					a = a * 2;
 				}
 				main.mainScript.dinheiro += a;
+				a += comum;
 			}
 			clone = Instantiate (main.mainScript.ganhouDinheiroPref);
 			clone.gameObject.GetComponent<dinheiroUpScriptDisplay> ().quantidade = a;

@@ -45,6 +45,7 @@ public class petLaranja : MonoBehaviour {
         alegria = PlayerPrefs.GetInt("alegriaLaranja");
         disciplina = PlayerPrefs.GetInt("disciplinaLaranja");
         energia = PlayerPrefs.GetInt("energiaLaranja");
+        level = PlayerPrefs.GetInt("levelLaranja");
         comida = PlayerPrefs.GetString("comidaLaranja");
         habitat = PlayerPrefs.GetString("habitatLaranja");
     }

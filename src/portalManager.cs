@@ -40,6 +40,7 @@ public class portalManager : MonoBehaviour {
 
             Scene s = SceneManager.GetActiveScene();
             SceneManager.LoadScene(s.name);
+            return;
         }
 
         if (!main.mainScript.entrouBatalha && PlayerPrefs.GetInt("pagouPortal") == 1) {

@@ -56,6 +56,7 @@ public class BatalhaTests : Jogo
         Assert.False(pronta(bot));
         tocaDisco(true);
         Assert.True(pronta(bot));
+        Assert.Equal("", bot.bitAtualText.text);
 
         for (disparos = 0; inimigo.hp > 0 && disparos < 5; disparos++)
         {
@@ -140,7 +141,12 @@ public class BatalhaTests : Jogo
     [Fact]
     public void fugirTerminaABatalhaDeVez()
     {
-        var inimigo = entraNaBatalha();
+        entraNaBatalha().mataInimigo = true;
+        Host.Run(0.5f);
+        petAtivo.fome = 50;
+        toca("botaoBatalha");
+        Host.Run(0.1f);
+        var inimigo = inimigoAtivo();
         petAtivo.saude = 20;
         Host.Run(0.5f);
         Assert.Null(ache("skillHacker(Clone)"));
@@ -155,18 +161,30 @@ public class BatalhaTests : Jogo
         toca("botaoBatalha");
         Host.Run(0.6f);
         Assert.NotNull(ache("skillHacker(Clone)"));
+        inimigoScript.desativaCorre = true;
+        Host.Run(0.6f);
+        Assert.False(main.mainScript.entrouBatalha);
     }
 
     [Fact]
     public void mugendramonVemQuandoMarcadoEFicaRegistradoAoCair()
     {
-        novoJogo("inTrainingPlains", () => PlayerPrefs.SetInt("vaiLutarComMugendramon", 1));
-        toca("botaoBatalha");
-        Host.Run(0.1f);
-        Assert.Equal("mugendramon", inimigoAtivo().name);
+        novoJogo("inTrainingPlains", () =>
+        {
+            PlayerPrefs.SetInt("vaiLutarComMugendramon", 1);
+            PlayerPrefs.SetInt("dificuldade", 1);
+        });
+        for (int luta = 0; luta < 2; luta++)
+        {
+            toca("botaoBatalha");
+            Host.Run(0.1f);
+            var inimigo = inimigoAtivo();
+            Assert.Equal(("mugendramon", 95, 20), (inimigo.name, inimigo.poder, inimigo.experiencia));
+            inimigo.mataInimigo = true;
+            Host.Run(0.4f);
+            Assert.Equal(50, inimigo.experiencia);
+        }
         Assert.Equal(10, petAtivo.fome);
-        inimigoAtivo().mataInimigo = true;
-        Host.Run(0.4f);
         Assert.Equal(1, PlayerPrefs.GetInt("mugendramon"));
     }
 

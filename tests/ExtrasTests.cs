@@ -196,6 +196,9 @@ public class EfeitosTests : Jogo
         Assert.False(ache("particulaPermanente").GetComponent<ParticleSystem>().enableEmission);
         Host.Run(1f);
         Assert.Null(ache("efemero"));
+        Assert.Null(ache("coracaoAnim(Clone)"));
+        petAtivo.humor += 10;
+        Host.Run(0.1f);
         Assert.NotNull(ache("coracaoAnim(Clone)"));
 
         petAtivo.alegria = 100;

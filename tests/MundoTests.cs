@@ -92,9 +92,10 @@ public class MundoTests : Jogo
         {
             PlayerPrefs.SetInt("agumon", 1);
             PlayerPrefs.SetInt("greymon", 1);
+            PlayerPrefs.SetInt("rosemon", 1);
         });
-        Assert.Equal(60, PlayerPrefs.GetInt("quantidadeTamerPoints"));
-        Assert.Equal("60", ache("tamerPointsDisplay").GetComponent<tamerPointsDisplay>().numero.text);
+        Assert.Equal(1060, PlayerPrefs.GetInt("quantidadeTamerPoints"));
+        Assert.Equal("1060", ache("tamerPointsDisplay").GetComponent<tamerPointsDisplay>().numero.text);
         var data = ache("dataTentomon").GetComponent<dataPet>();
         Assert.Equal(data.petNaoTem, ache("fotoTentomon").GetComponent<Image>().color);
     }
@@ -135,6 +136,14 @@ public class MundoTests : Jogo
         Assert.Equal("inTrainingPlains", Host.ActiveScene);
         PlayerPrefs.SetInt("vaiLutarComMugendramon", 0);
         PlayerPrefs.SetInt("quantidadeTamerPoints", 50);
+        var rush = ache("portaDigirushDome").GetComponent<habitatEscolha>();
+        Host.Run(0.1f);
+        Assert.Equal(new Color(0, 1, 0.4f, 1), rush.displayLevelAcesso.color);
+        rush.levelAcesso = 5;
+        toca("portaDigirushDome");
+        Host.Run(0.1f);
+        Assert.Equal("inTrainingPlains", Host.ActiveScene);
+        rush.levelAcesso = 1;
         toca("portaDigirushDome");
         Host.Run(0.1f);
         Assert.Equal("digirushDome", Host.ActiveScene);
@@ -183,8 +192,11 @@ public class MundoTests : Jogo
         toca("portal");
         Host.Run(0.1f);
         Assert.Equal((1, 0), (PlayerPrefs.GetInt("pagouPortal"), PlayerPrefs.GetInt("digiruby")));
-        Assert.Equal("parasitePost", Host.ActiveScene);
+        Assert.Equal("inTrainingPlains", Host.ActiveScene);
         Assert.NotNull(ache("portalLigado"));
+        toca("portal");
+        Host.Run(0.1f);
+        Assert.Equal("parasitePost", Host.ActiveScene);
     }
 
     [Fact]
@@ -208,6 +220,14 @@ public class MundoTests : Jogo
         Assert.Equal("koromon", petAtivo.nome);
         Assert.Equal((100, 1, 0), (main.mainScript.dinheiro, petAtivo.level, petAtivo.qi));
         Assert.Equal(50, petAtivo.natureAtribute);
+
+        var antes = ache("digivice");
+        main.mainScript.dinheiro = 700;
+        main.pet = null;
+        toca("digivice");
+        Host.Run(0.1f);
+        Assert.True(antes == null);
+        Assert.Equal(("koromon", 0), (petAtivo.nome, main.mainScript.dinheiro));
 
         toca("digiviceLaranja");
         Host.Run(0.1f);

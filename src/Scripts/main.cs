@@ -76,8 +76,11 @@ public class main : MonoBehaviour {
 		//////////////////////Lógica do main.
 		if (mainScript == null)
 			mainScript = this;
-		else
+		else {
 			Destroy (gameObject);
+			enabled = false;
+			return;
+		}
 		DontDestroyOnLoad (this.gameObject);
 
 		dinheiro = PlayerPrefs.GetInt ("dinheiro");

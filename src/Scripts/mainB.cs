@@ -33,7 +33,7 @@ public class mainB : MonoBehaviour {
 
 		causaDano();
 
-		if (this.jogador1.gameObject.GetComponent<jogador1> ().hp < 0 && flag) {
+		if (this.jogador1.gameObject.GetComponent<jogador1> ().hp <= 0 && flag) {
 
 			faseFracasso ();
 
@@ -42,7 +42,7 @@ public class mainB : MonoBehaviour {
 
 		}
 
-		if (this.jogador2.gameObject.GetComponent<jogador2> ().hp < 0 && flag) {
+		if (this.jogador2.gameObject.GetComponent<jogador2> ().hp <= 0 && flag) {
 			faseSucesso ();
 			flag = false;
 		}

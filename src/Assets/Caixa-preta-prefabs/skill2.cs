@@ -300,11 +300,11 @@ public class skill : MonoBehaviour {
 			barraDownload.fillAmount = 0f;
 		}
 
-		verificaSeTaReady ();
 		barraDownload.fillAmount = downloadAtual;
 
 		poderText.text = ((poderSkillAtual + 100) / 100).ToString();
 		bitAtualText.text = "Tap " + bitAtual;
+		verificaSeTaReady ();
 
 		if (lane.Equals ("bot") && quantidadeDeUploads >= 4) {
 			quantidadeDeUploads = 3;
@@ -314,7 +314,7 @@ public class skill : MonoBehaviour {
 			quantidadeDeUploads = 8;
 		}
 
-		if (lane.Equals ("mid") && quantidadeDeUploads >= 12) {
+		if (lane.Equals ("top") && quantidadeDeUploads >= 12) {
 			quantidadeDeUploads = 11;
 		}
 	}

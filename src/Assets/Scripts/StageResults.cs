@@ -29,7 +29,7 @@ public class StageResults : MonoBehaviour
         if(ControladorPersonagem.personagemScript.ovosColetados == 0)
         {
             Invoke("saiDaDigiRush", 3);
-            StopCoroutine("adicionaEggs");
+            CancelInvoke("adicionaEggs");
         }
     }
 

@@ -70,6 +70,7 @@ public class comidaPreferida : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(30f);
 			randomComida();
+		StartCoroutine("alternaComida");
 
 	}
 

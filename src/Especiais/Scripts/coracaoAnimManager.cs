@@ -56,5 +56,7 @@ public class coracaoAnimManager : MonoBehaviour {
 	void comeca()
 	{
 		start = true;
+		if (main.pet != null)
+			a = main.pet.GetComponent<pet> ().humor;
 	}
 }

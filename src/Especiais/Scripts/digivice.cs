@@ -51,9 +51,10 @@ public class digivice : MonoBehaviour {
 		PlayerPrefs.SetString ("petAtivo", nomePetInicial);
 		PlayerPrefs.SetInt ("idade", 1);
 
+		int level = main.pet != null ? main.pet.GetComponent<pet> ().level : 0;
 		string eventName = "ovosRevertidos";
 		var parameters = new System.Collections.Generic.Dictionary<string, object>();
-		parameters.Add("levelDaReversao",main.pet.GetComponent<pet>().level);
+		parameters.Add("levelDaReversao",level);
 		parameters.Add("precoReversao",preco);
 		parameters.Add("habitatAtual",PlayerPrefs.GetString("nomeHabitat"));
 		parameters.Add("dinheiroDepoisDaReversao",main.mainScript.dinheiro);
@@ -61,7 +62,7 @@ public class digivice : MonoBehaviour {
 
 		Analytics.CustomEvent(eventName,parameters);
 		
-		PlayerPrefs.SetInt ("qi", main.pet.GetComponent<pet> ().level/10);
+		PlayerPrefs.SetInt ("qi", level/10);
 		
 		
 		PlayerPrefs.SetInt ("saude", 100);
@@ -92,9 +93,10 @@ public class digivice : MonoBehaviour {
 		
 		PlayerPrefs.SetString ("petAtivo", nomePetInicial);
 		PlayerPrefs.SetInt ("idade", 1);
+		int level = main.pet != null ? main.pet.GetComponent<pet> ().level : 0;
 		string eventName = "ovosRevertidos";
 		var parameters = new System.Collections.Generic.Dictionary<string, object>();
-		parameters.Add("levelDaReversao",main.pet.GetComponent<pet>().level);
+		parameters.Add("levelDaReversao",level);
 		parameters.Add("precoReversao",preco);
 		parameters.Add("habitatAtual",PlayerPrefs.GetString("nomeHabitat"));
 		parameters.Add("dinheiroDepoisDaReversao",main.mainScript.dinheiro);
@@ -103,7 +105,7 @@ public class digivice : MonoBehaviour {
 		Analytics.CustomEvent(eventName,parameters)
 
 ;
-		PlayerPrefs.SetInt ("qi", main.pet.GetComponent<pet> ().level/10);
+		PlayerPrefs.SetInt ("qi", level/10);
 		PlayerPrefs.SetInt ("saude", 100);
 		PlayerPrefs.SetInt ("fome", 10);
 		PlayerPrefs.SetInt ("alegria", 0);

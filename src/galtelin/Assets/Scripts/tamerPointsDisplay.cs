@@ -257,10 +257,6 @@ public class tamerPointsDisplay : MonoBehaviour
 						contagem += 1000;
 				}
 
-				if (PlayerPrefs.GetInt ("rosemon") == 1) {
-						contagem += 1000;
-				}
-
 				if (PlayerPrefs.GetInt ("betamon") == 1) {
 						contagem += 10;
 				}
