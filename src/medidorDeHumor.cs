@@ -23,37 +23,37 @@ public class medidorDeHumor : MonoBehaviour {
 
 	void regulaTriste () {
 		if (main.pet != null && main.pet.gameObject.GetComponent<pet> ().humor >= 100) {
-			triste.gameObject.GetComponent<Image> ().fillAmount = 1;
+			triste.fillAmount = 1;
 		} 
 		else if (main.pet != null){
-			triste.gameObject.GetComponent<Image> ().fillAmount = main.pet.gameObject.GetComponent<pet> ().humor / 100;
+			triste.fillAmount = main.pet.gameObject.GetComponent<pet> ().humor / 100;
 		}
 	}
 
 	void regulaNormal () {
 		if (main.pet != null && main.pet.gameObject.GetComponent<pet> ().humor >= 200) {
-			normal.gameObject.GetComponent<Image> ().fillAmount = 1;
+			normal.fillAmount = 1;
 		} 
 		else if (main.pet != null){
-			normal.gameObject.GetComponent<Image> ().fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 100) /100;
+			normal.fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 100) /100;
 		}
 	}
 
 	void regulaCalmo () {
 		if (main.pet != null && main.pet.gameObject.GetComponent<pet> ().humor >= 300) {
-			calmo.gameObject.GetComponent<Image> ().fillAmount = 1;
+			calmo.fillAmount = 1;
 		} 
 		else if (main.pet != null){
-			calmo.gameObject.GetComponent<Image> ().fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 200) /100;
+			calmo.fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 200) /100;
 		}
 	}
 
 	void regulaFeliz () {
 		if (main.pet != null && main.pet.gameObject.GetComponent<pet> ().humor >= 400) {
-			feliz.gameObject.GetComponent<Image> ().fillAmount = 1;
+			feliz.fillAmount = 1;
 		} 
 		else if (main.pet != null){
-			feliz.gameObject.GetComponent<Image> ().fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 300) /100;
+			feliz.fillAmount = (main.pet.gameObject.GetComponent<pet> ().humor - 300) /100;
 		}
 	}
 }

@@ -54,7 +54,6 @@ public class pet : MonoBehaviour {
     public GameObject fomePref, saudePref, alegriaPref, energiaPref, disciplinaPref, expPref, menuSkills;
 
     GameObject clone;
-    float i;
 
     public GameObject petIdle;
     public GameObject petBatalha;
@@ -215,23 +214,17 @@ public class pet : MonoBehaviour {
 
         //======================================= BARRAS EM IMAGEM ==============
 
-        i = (float)fome;
-        barraFome.fillAmount = i / 100;
+        barraFome.fillAmount = fome / 100f;
 
-        i = (float)alegria;
-        barraAlegria.fillAmount = i / 100;
+        barraAlegria.fillAmount = alegria / 100f;
 
-        i = (float)saude;
-        barraSaude.fillAmount = i / 100;
+        barraSaude.fillAmount = saude / 100f;
 
-        i = (float)disciplina;
-        barraDisciplina.fillAmount = i / 100;
+        barraDisciplina.fillAmount = disciplina / 100f;
 
-        i = (float)energia;
-        barraEnergia.fillAmount = i / 100;
+        barraEnergia.fillAmount = energia / 100f;
 
-        i = (float)exp;
-        barraExp.fillAmount = i / 100;
+        barraExp.fillAmount = exp / 100f;
 
         if (humor < 0) {
             humor = 0;
@@ -240,15 +233,12 @@ public class pet : MonoBehaviour {
             humor = 400;
         }
 
-        i = (float)angelAtribute;
-        barraAngelAtribute.fillAmount = i / 100;
+        barraAngelAtribute.fillAmount = angelAtribute / 100f;
 
-        i = (float)natureAtribute;
-        barraNatureAtribute.fillAmount = i / 100;
+        barraNatureAtribute.fillAmount = natureAtribute / 100f;
 
 
-        i = (float)swordAtribute;
-        barraSwordAtribute.fillAmount = i / 100;
+        barraSwordAtribute.fillAmount = swordAtribute / 100f;
 
 
         textoLevel.text = level.ToString();

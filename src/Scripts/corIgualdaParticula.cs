@@ -12,7 +12,7 @@ public class corIgualdaParticula : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		GetComponent<ParticleSystem>().startColor = quadrado.gameObject.GetComponent<UnityEngine.UI.Image>().color;
+		GetComponent<ParticleSystem>().startColor = quadrado.color;
 
 	}
 }

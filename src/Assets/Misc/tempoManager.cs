@@ -44,33 +44,33 @@ public class tempoManager : MonoBehaviour {
 	}
 
 	IEnumerator passaManha(){
-		habitat.gameObject.GetComponent<UnityEngine.UI.Image> ().color = new Color (0.6f, 1.0f, 1.0f);
+		habitat.color = new Color (0.6f, 1.0f, 1.0f);
 
-		while (manha.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount < 1) {
+		while (manha.fillAmount < 1) {
 			yield return new WaitForSeconds (1);
-			manha.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount += 0.016f;
+			manha.fillAmount += 0.016f;
 		}
 
 		StartCoroutine ("passaDia");
 	}
 
 	IEnumerator passaDia(){
-		habitat.gameObject.GetComponent<UnityEngine.UI.Image> ().color = new Color (1.0f, 1.0f, 1.0f);
+		habitat.color = new Color (1.0f, 1.0f, 1.0f);
 
-		while (dia.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount < 1) {
+		while (dia.fillAmount < 1) {
 			yield return new WaitForSeconds (1);
-			dia.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount += 0.016f;
+			dia.fillAmount += 0.016f;
 		}
 
 		StartCoroutine ("passaTarde");
 	}
 
 	IEnumerator passaTarde(){
-		habitat.gameObject.GetComponent<UnityEngine.UI.Image>().color = new Color(1.0f, 0.7f, 1.0f);
+		habitat.color = new Color(1.0f, 0.7f, 1.0f);
 
-		while (tarde.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount < 1) {
+		while (tarde.fillAmount < 1) {
 			yield return new WaitForSeconds (1);
-			tarde.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount += 0.016f;
+			tarde.fillAmount += 0.016f;
 		} 
 
 		chamaNoite ();
@@ -81,11 +81,11 @@ public class tempoManager : MonoBehaviour {
 	}
 
 	IEnumerator passaNoite(){
-		habitat.gameObject.GetComponent<UnityEngine.UI.Image>().color = new Color(0.4f, 0.7f, 1.0f);
+		habitat.color = new Color(0.4f, 0.7f, 1.0f);
 
-		while (noite.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount < 1) {
+		while (noite.fillAmount < 1) {
 			yield return new WaitForSeconds (1);
-			noite.gameObject.GetComponent<UnityEngine.UI.Image> ().fillAmount += 0.016f;
+			noite.fillAmount += 0.016f;
 		}
 
 		anoiteceu = true;

@@ -17,7 +17,7 @@ public class botaoDefesa : MonoBehaviour
     void FixedUpdate()
     {
         if(main.pet != null)
-           quantidadeStatusText.gameObject.GetComponent<Text>().text = main.pet.gameObject.GetComponent<pet>().defesa.ToString();
+           quantidadeStatusText.text = main.pet.gameObject.GetComponent<pet>().defesa.ToString();
 
         estaNoMaximo();
     }

@@ -16,7 +16,7 @@ public class botaoPulo : MonoBehaviour
    void fupdate()
     {
         if(main.pet != null)
-           quantidadeStatusText.gameObject.GetComponent<Text>().text = main.pet.gameObject.GetComponent<pet>().pulo.ToString();
+           quantidadeStatusText.text = main.pet.gameObject.GetComponent<pet>().pulo.ToString();
 
         estaNoMaximo();
     }

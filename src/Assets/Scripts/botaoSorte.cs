@@ -17,7 +17,7 @@ public class botaoSorte : MonoBehaviour
     void FixedUpdate()
     {
         if(main.pet != null)
-           quantidadeStatusText.gameObject.GetComponent<Text>().text = main.pet.gameObject.GetComponent<pet>().sorte.ToString();
+           quantidadeStatusText.text = main.pet.gameObject.GetComponent<pet>().sorte.ToString();
 
         estaNoMaximo();
     }

@@ -19,7 +19,7 @@ public class botaoVelocidadeAtk : MonoBehaviour
     {
 
         if(main.pet != null)
-           quantidadeStatusText.gameObject.GetComponent<Text>().text = main.pet.gameObject.GetComponent<pet>().velocidade.ToString();
+           quantidadeStatusText.text = main.pet.gameObject.GetComponent<pet>().velocidade.ToString();
 
         estaNoMaximo();
 
