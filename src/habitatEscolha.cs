@@ -34,7 +34,7 @@ public class habitatEscolha : MonoBehaviour {
             preco = tamerPointsNecessarios;
         }
         habitatNomeString = "monstrosMortosEm" + nomeScene;
-        bool a = verificaSePodeEntrar();
+        verificaSePodeEntrar();
         if (usaTamerPoints == false)
         {
             if ((trofeuBronze != null) && (PlayerPrefs.GetInt(habitatNomeString) > 50))

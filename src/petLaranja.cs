@@ -61,7 +61,6 @@ public class petLaranja : MonoBehaviour {
         PlayerPrefs.SetString("comidaLaranja", comida);
         PlayerPrefs.SetString("habitatLaranja", habitat);
         PlayerPrefs.SetInt("petLaranjaSalvo", 1);
-        PlayerPrefs.SetInt("petLaranjaSalvo", 1);
 
     }
 }

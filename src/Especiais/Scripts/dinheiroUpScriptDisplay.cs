@@ -11,8 +11,7 @@ public class dinheiroUpScriptDisplay : MonoBehaviour {
 	void Start () {
 		comeca= false;
 		Invoke ("comecaStart", 2f);
-		texto.text = quantidade.ToString ();
-		texto.text = "+" + texto.text;
+		texto.text = "+" + quantidade;
 
 		}
 	
@@ -22,8 +21,7 @@ public class dinheiroUpScriptDisplay : MonoBehaviour {
 			if (quantidade < 0) {
 				Destroy (gameObject);
 			}
-			texto.text = quantidade.ToString ();
-			texto.text = "+" + texto.text;
+			texto.text = "+" + quantidade;
 			quantidade--;
 		}
 	}

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 public class displayDigiRuby : MonoBehaviour {
 
-	int a;
-	
 	void Start () {
 
 		InvokeRepeating ("chama", 0f, 0.5f);
@@ -13,8 +11,7 @@ public class displayDigiRuby : MonoBehaviour {
 
 	void chama()
 	{
-		a = PlayerPrefs.GetInt("digiruby");
-		gameObject.GetComponent<Text>().text = a.ToString();
+		gameObject.GetComponent<Text>().text = PlayerPrefs.GetInt("digiruby").ToString();
 	}
 
 }

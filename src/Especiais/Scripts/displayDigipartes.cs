@@ -3,8 +3,6 @@ using UnityEngine.UI;
 public class displayDigipartes : MonoBehaviour {
 
 
-	int a;
-
 	// Use this for initialization
 	void Start () {
 		
@@ -14,8 +12,7 @@ public class displayDigipartes : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		a = PlayerPrefs.GetInt("digipart");
-		gameObject.GetComponent<Text>().text = a.ToString();
+		gameObject.GetComponent<Text>().text = PlayerPrefs.GetInt("digipart").ToString();
 		
 	}
 }
