@@ -3,7 +3,7 @@ using UnityEngine;
 public class voltarMenu : MonoBehaviour
 {
     public GameObject menu;
-    Vector3 y;
+    Vector3 pos;
     void Start()
     {
       
@@ -19,9 +19,9 @@ public class voltarMenu : MonoBehaviour
     {
         while(menu.gameObject.transform.position.y < 6)
         {
-            y = menu.gameObject.transform.position;
-            y.y += 0.0001f;
-            menu.gameObject.transform.position = y;
+            pos = menu.gameObject.transform.position;
+            pos.y += 0.0001f;
+            menu.gameObject.transform.position = pos;
         }
     }
 }

@@ -14,17 +14,17 @@ public class bossBattleScript : MonoBehaviour
     public GameObject canvas;
     public GameObject pet;
 
-    int a;
+    int sorteio;
     
     void OnEnable()
     {
-        a = 10;
+        sorteio = 10;
         
 
         if(SceneManager.GetActiveScene().name != "tutorialBatalha2")
-            a = Random.Range(0, 101);
+            sorteio = Random.Range(0, 101);
 
-        if(a >= 31)
+        if(sorteio >= 31)
             gameObject.SetActive(false);
 
     

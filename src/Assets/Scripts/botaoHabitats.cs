@@ -2,27 +2,27 @@ using UnityEngine;
 
 public class botaoHabitats : MonoBehaviour
 {
-    Camera um;
+    Camera cameraPet;
     public Camera cameraMundo;
 
     // Start is called before the first frame update
     void Start()
     {
-        um = Camera.main;
-        um.enabled = true;
+        cameraPet = Camera.main;
+        cameraPet.enabled = true;
         cameraMundo.enabled = false;
     }
 
     void OnMouseDown()
     {
-        if(um.enabled == true)
+        if(cameraPet.enabled == true)
         {
-            um.enabled = false;
+            cameraPet.enabled = false;
             cameraMundo.enabled = true;
         }
         else
         {
-            um.enabled = true;
+            cameraPet.enabled = true;
             cameraMundo.enabled = false;
         }
 

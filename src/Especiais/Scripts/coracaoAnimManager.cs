@@ -6,12 +6,12 @@ public class coracaoAnimManager : MonoBehaviour {
 	public GameObject angryAnimPref;
 	GameObject clone;
 	private bool start;
-	float a;
+	float humorAnterior;
 
 	// Use this for initialization
 	void Start () {
 		start = false;
-		a = 0;
+		humorAnterior = 0;
 		Invoke ("comeca", 2f);
 		
 	}
@@ -22,7 +22,7 @@ public class coracaoAnimManager : MonoBehaviour {
 		if (main.pet != null) {
 				if (verificaSeGanhouHumor ())
 				if (main.mainScript.entrouBatalha == false) {
-						a = main.pet.GetComponent<pet> ().humor;
+						humorAnterior = main.pet.GetComponent<pet> ().humor;
 						clone = Instantiate (coracaoAnim);
 						clone.gameObject.transform.position = gameObject.transform.position;
 						clone.gameObject.transform.parent = this.gameObject.transform;
@@ -38,7 +38,7 @@ public class coracaoAnimManager : MonoBehaviour {
 
 	bool verificaSeGanhouHumor()
 	{
-		if (main.pet.GetComponent<pet> ().humor - a >= 10) {
+		if (main.pet.GetComponent<pet> ().humor - humorAnterior >= 10) {
 			return true;
 		}
 
@@ -47,7 +47,7 @@ public class coracaoAnimManager : MonoBehaviour {
 
 	bool verificaSePerdeuHumor()
 	{
-		if (main.pet.GetComponent<pet> ().humor - a <= -10) {
+		if (main.pet.GetComponent<pet> ().humor - humorAnterior <= -10) {
 			return true;
 		}
 		return false;
@@ -57,6 +57,6 @@ public class coracaoAnimManager : MonoBehaviour {
 	{
 		start = true;
 		if (main.pet != null)
-			a = main.pet.GetComponent<pet> ().humor;
+			humorAnterior = main.pet.GetComponent<pet> ().humor;
 	}
 }
