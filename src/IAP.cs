@@ -35,10 +35,10 @@ public class IAP : MonoBehaviour, IStoreListener
 		}
 		
 		// Create a builder, first passing in a suite of Unity provided stores.
-var builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
-builder.AddProduct(kItem, ProductType.NonConsumable);
-builder.AddProduct("training_manual", ProductType.NonConsumable);
-UnityPurchasing.Initialize(this, builder);
+		var builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+		builder.AddProduct(kItem, ProductType.NonConsumable);
+		builder.AddProduct("training_manual", ProductType.NonConsumable);
+		UnityPurchasing.Initialize(this, builder);
 
 	}
 	

@@ -38,14 +38,14 @@ public class newGameAnim : MonoBehaviour {
         PlayerPrefs.SetInt("swordAtribute", 50);
 
         PlayerPrefs.SetInt("tutorialFome", 0);
-}
+    }
 
-IEnumerator chama () {
+	IEnumerator chama () {
 		AsyncOperation sync = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync("tutorialComidas");
 
 		while (!sync.isDone) {
-		yield return new WaitForEndOfFrame ();
+			yield return new WaitForEndOfFrame ();
 		}
-yield return sync;
+		yield return sync;
 	}
 }

@@ -24,9 +24,11 @@ public class comidaPref : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D alvo)
 	{
-		if(alvo.gameObject.tag == "pet"){print ("eintrou colider");
+		if(alvo.gameObject.tag == "pet"){
+			print ("eintrou colider");
 
-			Instantiate(main.mainScript.somComidaPref);if(main.pet.GetComponent<pet>().fome < 100){
+			Instantiate(main.mainScript.somComidaPref);
+			if(main.pet.GetComponent<pet>().fome < 100){
 
 			clone = Instantiate(comidaUpPref);
 			clone.gameObject.GetComponent<adicionaFome>().quantidadeFome = quantidadeFome + Random.Range(1,6);
@@ -39,7 +41,8 @@ public class comidaPref : MonoBehaviour {
 				main.pet.GetComponent<pet>().humor += Random.Range(5,20);
 				clone = Instantiate(adicionaAlegriaPref);
 				clone.gameObject.GetComponent<adicionaAlegria>().quantidadeAlegria = Random.Range(10,15);
-			}if(qualComida == "livro")
+			}
+			if(qualComida == "livro")
 			{
 				main.pet.GetComponent<pet>().humor += Random.Range(5,20);
 				clone = Instantiate(adicionaAlegriaPref);
@@ -121,7 +124,8 @@ public class comidaPref : MonoBehaviour {
 					}
 				}	
 			}
-			Destroy(gameObject);}
+			Destroy(gameObject);
+		}
 		
 		
 	}

@@ -10,7 +10,8 @@ public class comidaPreferida : MonoBehaviour {
 	int sorteio;
 	public GameObject alegriaUpPref;
 
-	void OnEnable () {randomComida();
+	void OnEnable () {
+		randomComida();
 		
 		StartCoroutine("alternaComida");
 		randomComida();

@@ -16,7 +16,8 @@ public class compraDigiruby : MonoBehaviour {
 	}
 
 	public void aceitaComprarDigiruby(int quantidade)
-	{a = PlayerPrefs.GetInt("digipart");
+	{
+		a = PlayerPrefs.GetInt("digipart");
 
 		if(a >= preco)
 		{

@@ -18,7 +18,8 @@ public class coracaoAnimManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update ()
-	{if (start)
+	{
+		if (start)
 		if (main.pet != null) {
 				if (verificaSeGanhouHumor ())
 				if (main.mainScript.entrouBatalha == false) {

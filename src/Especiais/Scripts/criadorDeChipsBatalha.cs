@@ -20,13 +20,15 @@ public class criadorDeChipsBatalha : MonoBehaviour {
 	}
 
 	IEnumerator invokaDisk()
-	{		rate = UnityEngine.Random.Range(1f,4f);
+	{
+		rate = UnityEngine.Random.Range(1f,4f);
 
 		num = UnityEngine.Random.Range(1,101);
 
 		if(main.mainScript.entrouBatalha == true){
 		
-		if(num >94){if(main.pet.GetComponent<pet>().humor >300){
+		if(num >94){
+				if(main.pet.GetComponent<pet>().humor >300){
 				Instantiate(main.mainScript.happyDiskPref, gameObject.transform.position, Quaternion.identity);
 				}
 				

@@ -30,7 +30,8 @@ public class digivice : MonoBehaviour {
 	}
 
 	void OnMouseDown()
-	{if(temQuePagar){
+	{
+		if(temQuePagar){
 			if(preco <= main.mainScript.dinheiro){
 				main.mainScript.dinheiro-=preco;
 
@@ -102,9 +103,7 @@ public class digivice : MonoBehaviour {
 		parameters.Add("dinheiroDepoisDaReversao",main.mainScript.dinheiro);
 		parameters.Add("petEscolhido",nomePetInicial);
 		
-		Analytics.CustomEvent(eventName,parameters)
-
-;
+		Analytics.CustomEvent(eventName,parameters);
 		PlayerPrefs.SetInt ("qi", level/10);
 		PlayerPrefs.SetInt ("saude", 100);
 		PlayerPrefs.SetInt ("fome", 10);
